@@ -1,4 +1,4 @@
-// Does the Unity engine's part: builds the scene from the scripts, then plays frames at 60 a second.
+// Does the Unity engine's part: builds the scene from the scripts, then plays frames at FPS (60) a second.
 using System.Reflection;
 using UnityEngine;
 
@@ -18,15 +18,17 @@ var message = new GameObject();
 cam.AddComponent<HideMessage>().message = message;
 GameObject.scene.ForEach(o => o.SendMessage("Start"));
 var frame = 0;
+var fps = float.Parse(Environment.GetEnvironmentVariable("FPS") ?? "60");
+Time.deltaTime = 1 / fps;
 foreach (var arg in args)
 {
     var end = float.Parse(arg.Split(':')[0]);
     var key = Enum.Parse<KeyCode>(arg.Split(':')[1]);
     while (Time.time < end)
     {
-        Time.time = ++frame / 60f;
+        Time.time = ++frame / fps;
         var v = body.velocity;
-        var p = player.transform.position + v * (1 / 60f);
+        var p = player.transform.position + v * Time.deltaTime;
         body.velocity = p.y > 1 ? new(v.x, v.y - 2.5f) : new(v.x, 0);
         player.transform.position = p.y > 1 ? p : new(p.x, 1);
         Input.key = Time.time >= end ? key : KeyCode.None;

@@ -9,8 +9,8 @@ public class cameraZoom : MonoBehaviour {
     }
 	
 	void Update () {
-        // Each window changes orthographicSize every frame, so the total zoom scales with frame
-        // rate: at 60 fps, three seconds of 0.1 steps adds about 18.
+        // Steps are tuned for 60 fps; the last line scales them to the frame time.
+        float size = mainCamera.orthographicSize;
         if (Time.time >= 25 && Time.time <= 28) mainCamera.orthographicSize += 0.1f;
         if (Time.time >= 31 && Time.time <= 32) mainCamera.orthographicSize -= 0.1f;
         if (Time.time >= 70 && Time.time <= 74) mainCamera.orthographicSize += 0.05f;
@@ -20,6 +20,7 @@ public class cameraZoom : MonoBehaviour {
         if (Time.time >= 153 && Time.time <= 155) mainCamera.orthographicSize -= 0.1f;
         if (Time.time >= 181 && Time.time <= 183) mainCamera.orthographicSize += 0.1f;
         if (Time.time >= 240 && Time.time <= 242) mainCamera.orthographicSize += 0.1f;
-        if (Time.time >= 268 && Time.time <= 278) mainCamera.orthographicSize -= 0.1f;
+        if (Time.time >= 268 && Time.time <= 270) mainCamera.orthographicSize -= 0.1f;
+        mainCamera.orthographicSize = size + (mainCamera.orthographicSize - size) * Time.deltaTime * 60;
     }
 }

@@ -94,7 +94,7 @@ public class PolygonCollider2D : Collider2D { }
 
 public static class Time
 {
-    public static float time;
+    public static float time, deltaTime;
 }
 
 public static class Input
