@@ -4,14 +4,14 @@ using UnityEngine.SceneManagement;
 public class Player : MonoBehaviour
 {
     private Rigidbody2D rigidbody2d;
-    private PolygonCollider2D boxCollider2d;
+    private PolygonCollider2D collider2d;
     private float currentTime;
     [SerializeField] private LayerMask platformsLayerMask;
 
     private void Start()
     {
         rigidbody2d = transform.GetComponent<Rigidbody2D>();
-        boxCollider2d = transform.GetComponent<PolygonCollider2D>();
+        collider2d = transform.GetComponent<PolygonCollider2D>();
     }
 
     private void Update()
@@ -34,7 +34,7 @@ public class Player : MonoBehaviour
     private bool IsGrounded()
     {
         // Grounded means a platform lies within 0.1 units below.
-        RaycastHit2D raycasthit2D = Physics2D.BoxCast(boxCollider2d.bounds.center, boxCollider2d.bounds.size,
+        RaycastHit2D raycasthit2D = Physics2D.BoxCast(collider2d.bounds.center, collider2d.bounds.size,
             0f, Vector2.down, .1f, platformsLayerMask);
         Debug.Log(raycasthit2D.collider);
         return raycasthit2D.collider != null;
