@@ -5,7 +5,7 @@ public class Player : MonoBehaviour
 {
     private Rigidbody2D rigidbody2d;
     private PolygonCollider2D collider2d;
-    private float currentTime;
+    private float nextJumpTime;
     [SerializeField] private LayerMask platformsLayerMask;
 
     private void Start()
@@ -17,13 +17,13 @@ public class Player : MonoBehaviour
     private void Update()
     {
         // Jumping needs ground contact, 33 seconds elapsed and 0.1 seconds since the last jump.
-        if (IsGrounded() && Input.GetKeyDown(KeyCode.Space) && Time.time >= 33 && Time.time > currentTime)
+        if (IsGrounded() && Input.GetKeyDown(KeyCode.Space) && Time.time >= 33 && Time.time > nextJumpTime)
         {
             if (!(Time.time >= 153 && Time.time <= 180))
             {
                 float jumpVelocity = 70f;
                 rigidbody2d.velocity = Vector2.up * jumpVelocity;
-                currentTime = Time.time + 0.1f;
+                nextJumpTime = Time.time + 0.1f;
             }
         }
 
